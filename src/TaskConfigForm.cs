@@ -170,9 +170,9 @@ namespace BraveTra.Mgr
             UpdateTaskShow(taskList);
         }
 
-        private void RequestAllTaskInfo(PrileTo client)
+        private void RequestAllTaskInfo(HSClient client)
         {
-            TaskStatusDataPacker data = new TaskStatusDataPacker(ReportTaskStatusType.All, "");
+            TaskStatusDataPacker data = new TaskStatusDataPacker(ReportTaskStatusType.TaskAllStatus, "");
             client.Send(data.ToBytes());
         }
 
@@ -348,7 +348,7 @@ namespace BraveTra.Mgr
 
             TaskGroup taskGroup = new TaskGroup();
 
-            detail = new TaskGroupDetail(taskGroup, ObjectOperation.New);
+            detail = new TaskGroupDetail(taskGroup, ObjectOperation.Create);
             // Reads taskGroup when the save fires, not when the dialog opens. The operator record
             // uses 0 as the task order for a group-level action.
             detail.SaveEventHandler += (obj, args) =>
@@ -365,7 +365,7 @@ namespace BraveTra.Mgr
         {
             TaskConfig taskConfig = new TaskConfig();
 
-            TaskDetail detail = new TaskDetail(taskConfig, ObjectOperation.New);
+            TaskDetail detail = new TaskDetail(taskConfig, ObjectOperation.Create);
             detail.TaskGroup = taskGroup;
             // Creates the cache on first use so a task can be added before any load has filled it.
             detail.SaveEventHandler += (obj, args) =>
@@ -410,7 +410,7 @@ namespace BraveTra.Mgr
             if (node is TreeNodeEx)
             {
                 TreeNodeEx treeNode = node as TreeNodeEx;
-                detail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Exist);
+                detail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Edit);
                 detail.SaveEventHandler += (obj, args) =>
                 {
                     treeNode.ConfigShow();
@@ -554,7 +554,7 @@ namespace BraveTra.Mgr
         private void UpdateTask(TaskConfig task)
         {
             string text = string.Format("任务(ID:{0} Name:{1} 状态:{2} 进度:{3}) ", task.Order, task.TaskName, task.TaskRunStatus.EnumToDesc(), task.TaskRunProcess);
-            Log.MgrWriteLog(LogLevel.INFO, Util.User, "更新任务显示", text);
+            Log.MgrWriteLog(LogLevel.Info, Util.User, "更新任务显示", text);
 
             listViewTask.View = View.Details;
             listViewTask.FullRowSelect = true;
@@ -845,7 +845,7 @@ namespace BraveTra.Mgr
         public void EditTask(TaskConfig currTask)
         {
             TaskDetail detail = null;
-            detail = new TaskDetail(currTask, ObjectOperation.Exist);
+            detail = new TaskDetail(currTask, ObjectOperation.Edit);
             // Saving refreshes the row and notifies the scheduler through UpdateTask.
             detail.SaveEventHandler += (x, y) =>
             {

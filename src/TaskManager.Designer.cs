@@ -27,6 +27,8 @@ namespace BraveTra.Mgr
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("任务组");
             this.listBox1 = new System.Windows.Forms.ListBox();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.treeViewGroup = new System.Windows.Forms.TreeView();
@@ -47,7 +49,9 @@ namespace BraveTra.Mgr
             this.操作选项ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.连接数据库ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.连接调度器ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.通讯配置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.操作ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.配置任务ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.查询任务记录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.查询操作记录ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.新增操作员权限ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -75,6 +79,28 @@ namespace BraveTra.Mgr
             this.listBox1.Size = new System.Drawing.Size(279, 446);
             this.listBox1.TabIndex = 2;
             // 
+            // button1
+            // 
+            this.button1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.button1.Location = new System.Drawing.Point(0, 392);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(279, 27);
+            this.button1.TabIndex = 3;
+            this.button1.Text = "启动所有任务";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.button2.Location = new System.Drawing.Point(0, 419);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(279, 27);
+            this.button2.TabIndex = 4;
+            this.button2.Text = "停止所有任务";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
+            // 
             // splitContainer1
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -88,6 +114,8 @@ namespace BraveTra.Mgr
             // splitContainer1.Panel2
             // 
             this.splitContainer1.Panel2.Controls.Add(this.listBox1);
+            this.splitContainer1.Panel2.Controls.Add(this.button1);
+            this.splitContainer1.Panel2.Controls.Add(this.button2);
             this.splitContainer1.Size = new System.Drawing.Size(1189, 446);
             this.splitContainer1.SplitterDistance = 906;
             this.splitContainer1.TabIndex = 6;
@@ -226,7 +254,8 @@ namespace BraveTra.Mgr
             // 
             this.操作选项ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.连接数据库ToolStripMenuItem,
-            this.连接调度器ToolStripMenuItem});
+            this.连接调度器ToolStripMenuItem,
+            this.通讯配置ToolStripMenuItem});
             this.操作选项ToolStripMenuItem.Name = "操作选项ToolStripMenuItem";
             this.操作选项ToolStripMenuItem.Size = new System.Drawing.Size(68, 21);
             this.操作选项ToolStripMenuItem.Text = "连接选项";
@@ -245,15 +274,30 @@ namespace BraveTra.Mgr
             this.连接调度器ToolStripMenuItem.Text = "监控任务";
             this.连接调度器ToolStripMenuItem.Click += new System.EventHandler(this.连接调度器ToolStripMenuItem_Click);
             // 
+            // 通讯配置ToolStripMenuItem
+            // 
+            this.通讯配置ToolStripMenuItem.Name = "通讯配置ToolStripMenuItem";
+            this.通讯配置ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
+            this.通讯配置ToolStripMenuItem.Text = "通讯配置";
+            this.通讯配置ToolStripMenuItem.Click += new System.EventHandler(this.通讯配置ToolStripMenuItem_Click);
+            // 
             // 操作ToolStripMenuItem
             // 
             this.操作ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.配置任务ToolStripMenuItem,
             this.查询任务记录ToolStripMenuItem,
             this.查询操作记录ToolStripMenuItem,
             this.新增操作员权限ToolStripMenuItem});
             this.操作ToolStripMenuItem.Name = "操作ToolStripMenuItem";
             this.操作ToolStripMenuItem.Size = new System.Drawing.Size(44, 21);
             this.操作ToolStripMenuItem.Text = "操作";
+            // 
+            // 配置任务ToolStripMenuItem
+            // 
+            this.配置任务ToolStripMenuItem.Name = "配置任务ToolStripMenuItem";
+            this.配置任务ToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.配置任务ToolStripMenuItem.Text = "配置任务";
+            this.配置任务ToolStripMenuItem.Click += new System.EventHandler(this.配置任务ToolStripMenuItem_Click);
             // 
             // 查询任务记录ToolStripMenuItem
             // 
@@ -345,5 +389,9 @@ namespace BraveTra.Mgr
         private System.Windows.Forms.ToolStripMenuItem 查询任务记录ToolStripMenuItem;
         private System.Windows.Forms.ColumnHeader Config_ProcessId;
         private System.Windows.Forms.ToolStripMenuItem 查询操作记录ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 配置任务ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 通讯配置ToolStripMenuItem;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
     }
 }

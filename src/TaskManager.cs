@@ -382,11 +382,11 @@ namespace BraveTra.Mgr
                 TreeNodeEx treeNode = tn as TreeNodeEx;
                 if (Util.UserOperationType == UserOperationType.ConnectService)
                 {
-                    taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Modify);
+                    taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Edit);
                 }
                 else
                 {
-                    taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Show);
+                    taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Read);
                 }
             
                 taskGroupDetail.SaveEventHandler += (object obj, EventArgs args) =>
@@ -434,7 +434,7 @@ namespace BraveTra.Mgr
                             if (Util.UserOperationType == UserOperationType.ConnectService)
                             {
                                 TaskConfig taskConfig = new TaskConfig();
-                                TaskDetail td = new TaskDetail(taskConfig, ObjectOperation.Add);
+                                TaskDetail td = new TaskDetail(taskConfig, ObjectOperation.Create);
 
                                 td.TaskGroup = treeNode.TaskGroup;  // 绑定任务组
                                 // The new task is cached, shown and recorded only after the detail
@@ -487,11 +487,11 @@ namespace BraveTra.Mgr
                         case "任务组信息":
                             if (Util.UserOperationType == UserOperationType.ConnectService)
                             {
-                                taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Modify);
+                                taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Edit);
                             }
                             else
                             {
-                                taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Show);
+                                taskGroupDetail = new TaskGroupDetail(treeNode.TaskGroup, ObjectOperation.Read);
                             }
 
                             taskGroupDetail.SaveEventHandler += (object obj, EventArgs args) =>
@@ -525,7 +525,7 @@ namespace BraveTra.Mgr
             {
                 TaskGroup taskGroup = new TaskGroup();
 
-                taskGroupDetail = new TaskGroupDetail(taskGroup, ObjectOperation.Add);
+                taskGroupDetail = new TaskGroupDetail(taskGroup, ObjectOperation.Create);
                 taskGroupDetail.SaveEventHandler += (object obj, EventArgs args) =>
                 {
                     //新增任务组到列表
@@ -1051,11 +1051,11 @@ namespace BraveTra.Mgr
             TaskDetail td = null;
             if (Util.UserOperationType == UserOperationType.ConnectService)
             {
-                td = new TaskDetail(currTaskList[0], ObjectOperation.Modify);
+                td = new TaskDetail(currTaskList[0], ObjectOperation.Edit);
             }
             else
             {
-                td = new TaskDetail(currTaskList[0], ObjectOperation.Show);
+                td = new TaskDetail(currTaskList[0], ObjectOperation.Read);
             }
 
             td.SaveEventHandler += (object obj, EventArgs args) =>
@@ -1257,11 +1257,11 @@ namespace BraveTra.Mgr
                             TaskDetail td = null;
                             if (Util.UserOperationType == UserOperationType.ConnectService)
                             {
-                                td = new TaskDetail(currTask, ObjectOperation.Modify);
+                                td = new TaskDetail(currTask, ObjectOperation.Edit);
                             }
                             else
                             {
-                                td = new TaskDetail(currTask, ObjectOperation.Show);
+                                td = new TaskDetail(currTask, ObjectOperation.Read);
                             }
                             td.SaveEventHandler += (object x, EventArgs y) =>
                             {
@@ -1294,6 +1294,10 @@ namespace BraveTra.Mgr
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises FormClosing again for this form; that second call
+            // must not log out and exit once more.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+                return;
             if (hsClientList != null)
             {
                 foreach (HSClient client in hsClientList.Values)
@@ -1347,6 +1351,11 @@ namespace BraveTra.Mgr
         private void 配置任务ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new TaskConfigForm().Show();
+        }
+
+        private void 通讯配置ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new T2ConfigForm(ref T2Helper.GetT2Helper.T2Configuration).ShowDialog();
         }
 
     }

@@ -84,7 +84,7 @@ namespace BraveTra.Mgr
                 {
                     cmbRunPolicy.Text = "连续执行";
                 }
-                cmbRunPolicy.Enabled = ObjectOperation != BraveTra.Common.ObjectOperation.queryTable;
+                cmbRunPolicy.Enabled = ObjectOperation != BraveTra.Common.ObjectOperation.Read;
                 // Must come after the run policy is set, or the handler fired above would
                 // overwrite the loaded style.
                 if (TaskSchedulePolicy.RunStyle == RunStyle.TimeRange)
@@ -96,7 +96,7 @@ namespace BraveTra.Mgr
                     cmbRunStyle.Text = "时间间隔运行";
                 }
                 // Runs after the run-policy handler, so this decides the final Enabled state.
-                cmbRunStyle.Enabled = ObjectOperation != BraveTra.Common.ObjectOperation.queryTable;
+                cmbRunStyle.Enabled = ObjectOperation != BraveTra.Common.ObjectOperation.Read;
                 if (TaskSchedulePolicy.CronTimeRangeList != null)
                 {
                     foreach (BraveTra.Common.TaskSchedulePolicy.CronTimeRange cronTimeRange in TaskSchedulePolicy.CronTimeRangeList)
@@ -117,12 +117,12 @@ namespace BraveTra.Mgr
                 txtSuccessInterVal.Text = TaskSchedulePolicy.SuccessRunInterval.ToString();
                 txtFailureInterVal.Text = TaskSchedulePolicy.FailureRunInterval.ToString();
 
-                dgvDateTimeRange.ReadOnly = ObjectOperation == BraveTra.Common.ObjectOperation.queryTable;
-                txtSuccessInterVal.ReadOnly = ObjectOperation == BraveTra.Common.ObjectOperation.queryTable;
-                txtFailureInterVal.ReadOnly = ObjectOperation == BraveTra.Common.ObjectOperation.queryTable;
+                dgvDateTimeRange.ReadOnly = ObjectOperation == BraveTra.Common.ObjectOperation.Read;
+                txtSuccessInterVal.ReadOnly = ObjectOperation == BraveTra.Common.ObjectOperation.Read;
+                txtFailureInterVal.ReadOnly = ObjectOperation == BraveTra.Common.ObjectOperation.Read;
             }
             // Outside the null check, so read-only mode disables confirm even without a policy.
-            btnSure.Enabled = ObjectOperation != BraveTra.Common.ObjectOperation.queryTable;
+            btnSure.Enabled = ObjectOperation != BraveTra.Common.ObjectOperation.Read;
         }
         /// <summary>
         /// 运行策略选择不同，控件变化

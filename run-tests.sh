@@ -1,0 +1,37 @@
+#!/usr/bin/env bash
+# Installs what is missing (Mono, Xvfb, a CJK font), starts PostgreSQL and Xvfb, creates the
+# database bravetra from src/schema.sql (dropping an old one), then builds and runs the tests.
+set -euo pipefail
+cd "$(dirname "$0")"
+
+need=""
+command -v mono >/dev/null || need="$need mono-devel"
+command -v Xvfb >/dev/null || need="$need xvfb"
+[ -e /usr/share/fonts/truetype/wqy/wqy-microhei.ttc ] || need="$need fonts-wqy-microhei"
+if [ -n "$need" ]; then
+    apt-get update -q
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -q $need
+fi
+
+read -r pg_version pg_cluster _ < <(pg_lsclusters -h | head -n 1)
+pg_ctlcluster "$pg_version" "$pg_cluster" start 2>/dev/null || true
+until pg_isready -q -h localhost; do sleep 1; done
+su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
+DROP DATABASE IF EXISTS bravetra;
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'bravetra') THEN
+    CREATE ROLE bravetra LOGIN PASSWORD 'bravetra';
+  END IF;
+END $$;
+CREATE DATABASE bravetra OWNER bravetra ENCODING 'UTF8' TEMPLATE template0;
+SQL
+PGPASSWORD=bravetra psql -q -v ON_ERROR_STOP=1 -h localhost -U bravetra -d bravetra -f src/schema.sql
+
+export DISPLAY="${DISPLAY:-:99}"
+if [ ! -e "/tmp/.X11-unix/X${DISPLAY#:}" ]; then
+    Xvfb "$DISPLAY" -screen 0 1400x900x24 >/dev/null 2>&1 &
+    until [ -e "/tmp/.X11-unix/X${DISPLAY#:}" ]; do sleep 1; done
+fi
+
+export MONO_IOMAP=all
+dotnet test tests/BraveTra.Mgr.Tests
