@@ -34,4 +34,4 @@ if [ ! -e "/tmp/.X11-unix/X${DISPLAY#:}" ]; then
 fi
 
 export MONO_IOMAP=all
-dotnet test tests/BraveTra.Mgr.Tests
+dotnet test tests/BraveTra.Mgr.Tests --blame-hang-timeout 5m

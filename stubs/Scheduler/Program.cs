@@ -128,6 +128,7 @@ namespace Scheduler
                     client.Send(new ReplyDataPacker("0").ToBytes());
                     break;
                 case HSSocketFunId.Disconnection:
+                    Console.WriteLine("任务组({0})客户端({1})断开连接", group.GroupOrder, client.SocketID);
                     Remove(client);
                     break;
                 case HSSocketFunId.ReportTaskStatus:
