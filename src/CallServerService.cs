@@ -258,8 +258,9 @@ namespace BraveTra.Mgr
         {
             using (NpgsqlConnection conn = Open())
             using (NpgsqlCommand cmd = Command(conn,
-                @"SELECT operator_no AS 操作员, group_order AS 任务组ID, group_name AS 任务组名, task_order AS 任务ID, task_name AS 任务名称,
-                    operation AS 操作, oper_date AS 操作日期, oper_time AS 操作时间, ip_addr AS IP地址, computer_name AS 机器名
+                @"SELECT operator_no AS ""操作员"", group_order AS ""任务组ID"", group_name AS ""任务组名"", task_order AS ""任务ID"",
+                    task_name AS ""任务名称"", operation AS ""操作"", oper_date AS ""操作日期"", oper_time AS ""操作时间"",
+                    ip_addr AS ""IP地址"", computer_name AS ""机器名""
                 FROM toperation_record WHERE (@operator = 0 OR operator_no = @operator) AND (@group = 0 OR group_order = @group)
                   AND (@date = 0 OR oper_date = @date) ORDER BY record_id",
                 new object[] { "operator", operatorNo, "group", groupOrder, "date", date }))

@@ -71,8 +71,8 @@ namespace BraveTra.Mgr
         private void 连接数据库ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The mode set here decides what the menus and detail forms allow. ConnectService
-            // opens groups and tasks for Add and Modify and offers deletes. ConnectScheduler opens
-            // them with Show only.
+            // opens groups and tasks for Create and Edit and offers deletes. ConnectScheduler opens
+            // them with Read only.
             Util.UserOperationType = UserOperationType.ConnectService;
             if (Util.TaskGroupList != null)
                 Util.TaskGroupList.Clear();

@@ -199,6 +199,9 @@ namespace Scheduler
                         CancellationTokenSource runningCts;
                         if (!running.TryGetValue(task.Order, out runningCts))
                             return;
+                        // The state changes here, so a report sent after this call shows it.
+                        running.Remove(task.Order);
+                        task.TaskRunStatus = TaskRunStatus.Stop;
                         runningCts.Cancel();
                         return;
                 }
@@ -221,12 +224,17 @@ namespace Scheduler
                 task.TaskRunProcess = process.ToString();
                 Broadcast(new ReportStatuDataPacker(process < 100 ? ReportStatuType.SingleTaskRunProcess : ReportStatuType.SingleTaskCompleted, id, process.ToString()));
             }
+            bool stopped;
             lock (tasks)
             {
-                running.Remove(task.Order);
-                task.TaskRunStatus = token.IsCancellationRequested ? TaskRunStatus.Stop : TaskRunStatus.Completed;
+                stopped = token.IsCancellationRequested;
+                if (!stopped)
+                {
+                    running.Remove(task.Order);
+                    task.TaskRunStatus = TaskRunStatus.Completed;
+                }
             }
-            if (token.IsCancellationRequested)
+            if (stopped)
                 Broadcast(new ReportStatuDataPacker(ReportStatuType.SingleTaskStopProcess, id, "100"));
             else
                 WriteRunRecord(task, begin, DateTime.Now);

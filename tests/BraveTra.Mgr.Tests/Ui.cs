@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Npgsql;
@@ -112,12 +113,12 @@ namespace BraveTra.Mgr.Tests
         /// <summary>
         /// Pumps the UI thread until the condition holds.
         /// </summary>
-        public static void Until(Func<bool> condition, int seconds = 10)
+        public static void Until(Func<bool> condition, int seconds = 10, [CallerLineNumber] int line = 0)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting at line " + line);
                 Application.DoEvents();
                 Thread.Sleep(20);
             }

@@ -64,21 +64,21 @@ namespace BraveTra.Common.Communication
     /// </summary>
     public class DataPacker
     {
+        private readonly int funcId;
+        private readonly Dictionary<string, object> fields;
+
         public DataPacker(int funcId, Dictionary<string, object> fields)
         {
-            FuncId = funcId;
-            Fields = fields ?? new Dictionary<string, object>();
+            this.funcId = funcId;
+            this.fields = fields ?? new Dictionary<string, object>();
         }
-
-        public int FuncId { get; private set; }
-        public Dictionary<string, object> Fields { get; private set; }
 
         public byte[] ToBytes()
         {
-            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(Fields));
+            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(fields));
             MemoryStream stream = new MemoryStream();
             stream.Write(BitConverter.GetBytes(body.Length), 0, 4);
-            stream.Write(BitConverter.GetBytes(FuncId), 0, 4);
+            stream.Write(BitConverter.GetBytes(funcId), 0, 4);
             stream.Write(body, 0, body.Length);
             return stream.ToArray();
         }

@@ -22,12 +22,6 @@ namespace BraveTra.Common.Communication
     /// </summary>
     public class SocketDropArgs : EventArgs
     {
-        public SocketDropArgs(Exception error)
-        {
-            Error = error;
-        }
-
-        public Exception Error { get; private set; }
     }
 
     /// <summary>
@@ -73,7 +67,7 @@ namespace BraveTra.Common.Communication
             }
             catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
             {
-                Drop(ex);
+                Drop();
             }
         }
 
@@ -92,12 +86,12 @@ namespace BraveTra.Common.Communication
                     if (OnReceived != null)
                         OnReceived(this, new SocketReceiveArgs(new object[] { length, funcId, body }));
                 }
-                Drop(null);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Drop(ex);
+                // A failed receive is a dropped connection too.
             }
+            Drop();
             if (OnStoped != null)
                 OnStoped(this, EventArgs.Empty);
         }
@@ -118,13 +112,13 @@ namespace BraveTra.Common.Communication
         /// <summary>
         /// 对端关闭或通信出错时通知一次；本端Dispose后不再通知
         /// </summary>
-        private void Drop(Exception error)
+        private void Drop()
         {
             if (Interlocked.Exchange(ref closed, 1) == 1)
                 return;
             socket.Close();
             if (OnSocketDroped != null)
-                OnSocketDroped(this, new SocketDropArgs(error));
+                OnSocketDroped(this, new SocketDropArgs());
         }
 
         public void Dispose()
