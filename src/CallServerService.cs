@@ -58,11 +58,6 @@ namespace BraveTra.Mgr
             }
             return list;
         }
-
-        private static int Today(string format)
-        {
-            return int.Parse(DateTime.Now.ToString(format));
-        }
         #endregion
 
         #region 任务组
@@ -245,10 +240,12 @@ namespace BraveTra.Mgr
         public static void AddOperatorOptionRecord(int operatorNo, int groupOrder, int taskOrder, string groupName, string taskName,
             string ipAddr, string computerName, string operation)
         {
+            // One reading of the clock, so the date and the time belong to the same moment.
+            DateTime now = DateTime.Now;
             Execute(@"INSERT INTO toperation_record (operator_no, group_order, task_order, group_name, task_name, ip_addr, computer_name, operation, oper_date, oper_time)
                 VALUES (@operator, @group, @task, @groupName, @taskName, @ip, @computer, @operation, @date, @time)",
                 "operator", operatorNo, "group", groupOrder, "task", taskOrder, "groupName", groupName, "taskName", taskName,
-                "ip", ipAddr, "computer", computerName, "operation", operation, "date", Today("yyyyMMdd"), "time", Today("HHmmss"));
+                "ip", ipAddr, "computer", computerName, "operation", operation, "date", int.Parse(now.ToString("yyyyMMdd")), "time", int.Parse(now.ToString("HHmmss")));
         }
 
         /// <summary>
