@@ -27,11 +27,14 @@ CREATE DATABASE bravetra OWNER bravetra ENCODING 'UTF8' TEMPLATE template0;
 SQL
 PGPASSWORD=bravetra psql -q -v ON_ERROR_STOP=1 -h localhost -U bravetra -d bravetra -f src/schema.sql
 
-export DISPLAY="${DISPLAY:-:99}"
-if [ ! -e "/tmp/.X11-unix/X${DISPLAY#:}" ]; then
-    Xvfb "$DISPLAY" -screen 0 1400x900x24 >/dev/null 2>&1 &
-    until [ -e "/tmp/.X11-unix/X${DISPLAY#:}" ]; do sleep 1; done
-fi
+# Xvfb takes the first free display (a dead server's leftover socket is no proof of one running)
+# and writes its number once it accepts clients.
+display_file=$(mktemp)
+Xvfb -displayfd 3 -screen 0 1400x900x24 3>"$display_file" >/dev/null 2>&1 &
+xvfb_pid=$!
+trap 'kill $xvfb_pid 2>/dev/null; rm -f "$display_file"' EXIT
+until [ -s "$display_file" ]; do kill -0 $xvfb_pid; sleep 1; done
+export DISPLAY=":$(head -n 1 "$display_file")"
 
 export MONO_IOMAP=all
 dotnet test tests/BraveTra.Mgr.Tests --blame-hang-timeout 5m
