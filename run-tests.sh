@@ -17,7 +17,7 @@ read -r pg_version pg_cluster _ < <(pg_lsclusters -h | head -n 1)
 pg_ctlcluster "$pg_version" "$pg_cluster" start 2>/dev/null || true
 until pg_isready -q -h localhost; do sleep 1; done
 su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
-DROP DATABASE IF EXISTS bravetra;
+DROP DATABASE IF EXISTS bravetra WITH (FORCE);
 DO $$ BEGIN
   IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'bravetra') THEN
     CREATE ROLE bravetra LOGIN PASSWORD 'bravetra';
