@@ -80,18 +80,22 @@ namespace BraveTra.Mgr
                 "operator", operatorNo, "group", groupOrder);
         }
 
+        private static object[] GroupArgs(TaskGroup group)
+        {
+            return new object[] { "group", group.GroupOrder, "name", group.GroupName, "ip", group.SchedulerIpAddr, "port", group.SchedulerPort,
+                "config", group.TaskGroupConfigContent.ToJsonString() };
+        }
+
         public static bool AddTaskGroup(TaskGroup group)
         {
             return Execute("INSERT INTO ttaskgroup (group_order, group_name, scheduler_ip, scheduler_port, group_config) VALUES (@group, @name, @ip, @port, @config)",
-                "group", group.GroupOrder, "name", group.GroupName, "ip", group.SchedulerIpAddr, "port", group.SchedulerPort,
-                "config", group.TaskGroupConfigContent.ToJsonString()) == 1;
+                GroupArgs(group)) == 1;
         }
 
         public static bool UpdateTaskGroup(TaskGroup group)
         {
             return Execute("UPDATE ttaskgroup SET group_name = @name, scheduler_ip = @ip, scheduler_port = @port, group_config = @config WHERE group_order = @group",
-                "group", group.GroupOrder, "name", group.GroupName, "ip", group.SchedulerIpAddr, "port", group.SchedulerPort,
-                "config", group.TaskGroupConfigContent.ToJsonString()) == 1;
+                GroupArgs(group)) == 1;
         }
 
         /// <summary>
