@@ -96,7 +96,6 @@ namespace BraveTra.Mgr
             this.listViewTask.DoubleClick += new System.EventHandler(this.listViewTask_DoubleClick);
             this.listViewTask.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lsvTaskMgr_MouseClick);
             this.listViewTask.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listViewTask_MouseUp);
-            this.listViewTask.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listViewTask_MouseUp);
             // 
             // Config_TaskGroupOrder
             // 

@@ -1289,7 +1289,7 @@ namespace BraveTra.Mgr
 
         #region 主窗口的相关操作
         /// <summary>
-        /// Each stored client gets a Disconnection packet before the user is logged out.
+        /// Each stored client gets a Disconnection packet and is closed before the user is logged out.
         /// Application.Exit then closes every open form.
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -1304,8 +1304,11 @@ namespace BraveTra.Mgr
                 {
                     if (client != null)
                     {
+                        // The scheduler may close its end before Dispose; its drop must not reach the closing form.
+                        client.OnSocketDroped -= client_OnSocketDroped;
                         DataPacker dp = new DataPacker((int)HSSocketFunId.Disconnection, null);
                         client.Send(dp.ToBytes());
+                        client.Dispose();
                     }
                 }
             }
@@ -1323,6 +1326,8 @@ namespace BraveTra.Mgr
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (hsClientList == null)
+                return;
             foreach (KeyValuePair<object, HSClient> kvp in hsClientList)
             {
                 HSClient client = kvp.Value;
@@ -1336,6 +1341,8 @@ namespace BraveTra.Mgr
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (hsClientList == null)
+                return;
             foreach (KeyValuePair<object, HSClient> kvp in hsClientList)
             {
                 HSClient client = kvp.Value;

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using BraveTra.Common.Communication;
 using Xunit;
 
 namespace BraveTra.Mgr.Tests
@@ -104,8 +107,12 @@ namespace BraveTra.Mgr.Tests
             tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == "连接调度器").PerformClick();
             Ui.Until(() => Messages().Count(p => p == "任务组(2)调度器通信连接成功...") == 2 && Row(201) != null);
 
-            Ui.Call(manager, "MainForm_FormClosing", manager, new FormClosingEventArgs(CloseReason.UserClosing, false));
-            Ui.Until(() => scheduler.Output.Contains("任务组(1)客户端(1)断开连接") && scheduler.Output.Contains("任务组(2)客户端(2)断开连接"));
+            // A socket thread reports OnStoped last, so only a thread that raised no exception does.
+            int stopped = 0;
+            foreach (HSClient client in Ui.Get<Dictionary<object, HSClient>>(manager, "hsClientList").Values)
+                client.OnStoped += (s, e) => Interlocked.Increment(ref stopped);
+            manager.Close();
+            Ui.Until(() => scheduler.Output.Contains("任务组(1)客户端(1)断开连接") && scheduler.Output.Contains("任务组(2)客户端(2)断开连接") && stopped == 2);
             Assert.Equal(1L, Ui.Count("toperation_record WHERE operation = '退出登录'"));
         }
 

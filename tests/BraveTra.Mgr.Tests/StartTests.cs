@@ -37,6 +37,9 @@ namespace BraveTra.Mgr.Tests
             string[] nodes = null;
             Ui.Dialogs(() => main.Invoke(null, new object[] { new[] { "1" } }), form =>
             {
+                Ui.Click(form, "button1");
+                Ui.Click(form, "button2");
+                Assert.True(form.Visible);
                 TreeView tree = Ui.Get<TreeView>(form, "treeViewGroup");
                 nodes = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(p => p.Text).ToArray();
                 Assert.Equal("任务管理器", form.Text);
