@@ -529,7 +529,7 @@ namespace BraveTra.Mgr
                     }
                 }
 
-                if (!IsIpAndPort(server) && !(cboSvrlist.Items.Contains(server)))
+                if (IsIpAndPort(server) && !(cboSvrlist.Items.Contains(server)))
                 {
                     cboSvrlist.Items.Insert(0, server);
                     // The insert can push the list to SeverListCount + 1 items, and removing index
@@ -806,7 +806,7 @@ namespace BraveTra.Mgr
                 tempServer = txtProxyIP.Text;
                 if (!t2config.ProxyServer.Equals(tempServer)) return true;
                 tempServer = txtProxyPort.Text;
-                if (t2config.ProxyPort != Convert.ToInt32(tempServer)) return true;
+                if (t2config.ProxyPort != (tempServer == "" ? 0 : Convert.ToInt32(tempServer))) return true;
                 tempServer = txtProxyUsername.Text;
                 if (!t2config.ProxyUsername.Equals(tempServer)) return true;
                 tempServer = txtProxyPwd.Text;
@@ -814,6 +814,8 @@ namespace BraveTra.Mgr
             }
             else if (t2Config.ProxyType.Length > 0) return true;
             string autoUpdate = txtAutoUpdateIP.Text + ":" + txtAutoUpdatePort.Text;
+            // SaveSettings stores an address that is not IP:port as "".
+            if (!IsIpAndPort(autoUpdate)) autoUpdate = "";
             if (autoUpdate != t2config.UpdateServer)
             {
                 return true;
@@ -877,7 +879,8 @@ namespace BraveTra.Mgr
                 strValue = txtProxyIP.Text;
                 t2config.ProxyServer = strValue;
                 strValue = txtProxyPort.Text;
-                t2config.ProxyPort = Convert.ToInt32(strValue);                
+                // An empty port, which CheckControlValue allows, is stored as 0.
+                t2config.ProxyPort = strValue == "" ? 0 : Convert.ToInt32(strValue);
                 strValue = txtProxyUsername.Text;
                 t2config.ProxyUsername = strValue;
                 strValue = txtProxyPwd.Text;

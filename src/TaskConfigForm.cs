@@ -258,9 +258,12 @@ namespace BraveTra.Mgr
         {
             if (e.Button == MouseButtons.Right)
             {
-                // Works on SelectedNode, not the node under the pointer. The root is a plain
-                // TreeNode, so it falls to the else branch. There, adding a group is offered only
-                // while no groups are loaded.
+                // A right-click does not change SelectedNode, so the node under the pointer is
+                // selected first, and the menu's handlers, which read SelectedNode, act on it. The
+                // root is a plain TreeNode, so it falls to the else branch. There, adding a group
+                // is offered only while no groups are loaded.
+                TreeView treeView = sender as TreeView;
+                treeView.SelectedNode = treeView.GetNodeAt(e.Location) ?? treeView.SelectedNode;
                 TreeNode node = (sender as TreeView).SelectedNode;
                 if (node is TreeNodeEx)
                 {
@@ -387,15 +390,18 @@ namespace BraveTra.Mgr
 
             if (MessageBox.Show(msg, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                // The tree, list and operator log change only when the server reports the delete
-                // succeeded. Task rows are removed before the group node, while the group order is
-                // still at hand.
+                // The tree, list, caches and operator log change only when the server reports the
+                // delete succeeded. Task rows are removed before the group node, while the group
+                // order is still at hand.
                 bool deleted = CallServerService.DeleteTaskGroup(taskGroup);
 
                 if (deleted)
                 {
                     DeleteTaskGroupViewItem(taskGroup.GroupOrder);
                     DeleteGroupTreeViewNode(taskGroup.GroupOrder);
+                    taskGroupList.Remove(taskGroup);
+                    if (taskList != null)
+                        taskList.RemoveAll(p => p.TaskGroupOrder == taskGroup.GroupOrder);
 
                     CallServerService.AddOperatorOptionRecord(int.Parse(Util.User), taskGroup.GroupOrder, 0, taskGroup.GroupName, "", Utility.ComputerIpAddress, Utility.ComputerName, "删除任务组");
                 }

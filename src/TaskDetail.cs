@@ -121,6 +121,7 @@ namespace BraveTra.Mgr
         {
             // The dialog is always handed a policy object. It may return null, which is why the
             // refresh below checks for null.
+            if (TaskConfig == null) return;
             if (TaskConfig.TaskSchedulePolicy == null) TaskConfig.TaskSchedulePolicy = new TaskSchedulePolicy();
             TaskConfig.TaskSchedulePolicy = Mgr.TaskPolicy.SetTaskSchedulePolicy(this, TaskConfig.TaskSchedulePolicy, this.ObjectOperation);
             scheConfig = TaskConfig.TaskSchedulePolicy == null ? "" : TaskConfig.TaskSchedulePolicy.ToJsonString();
@@ -244,8 +245,7 @@ namespace BraveTra.Mgr
             TaskList form = new TaskList(this.txtTaskGroupOrder.Text);
             form.selectedTaskEventHandler += new TaskList.SelectedTaskEventHandler(form_selectedTaskEventHandler);
             form.ShowDialog();
-
-            
+            form.Dispose();
         }
 
         void form_selectedTaskEventHandler(Tpub_tran_gettaskclistOut task)

@@ -69,12 +69,12 @@ namespace BraveTra.Mgr
                 // new object is created only when none was passed.
                 if (TaskGroupConfigContent == null) TaskGroupConfigContent = new TaskGroupConfigContent();
 
+                // The interval is in seconds, with a default of 60. Empty or non-numeric text
+                // throws, shows the message and keeps the form open, before any value is written.
+                int retryStartTaskInterval = int.Parse(txtRetryStartTaskInterval.Text);
                 TaskGroupConfigContent.IsAutoScheduleTask = cmbIsAutoScheduleTask.Text == "自动调度";
                 TaskGroupConfigContent.IsTaskRunFailRetry = cmbIsTaskRunFailRetry.Text == "是";
-                // The interval is in seconds, with a default of 60. Empty or non-numeric text
-                // throws, shows the message and keeps the form open. The two flags above are
-                // already changed by then.
-                TaskGroupConfigContent.RetryStartTaskInterval = int.Parse(txtRetryStartTaskInterval.Text);
+                TaskGroupConfigContent.RetryStartTaskInterval = retryStartTaskInterval;
                
 
                 this.Close();

@@ -322,9 +322,11 @@ namespace BraveTra.Mgr
         {
             if (e.Button == MouseButtons.Right)
             {
-                // A right-click does not change TreeView.SelectedNode. The menu built here
-                // therefore acts on the group last selected, which need not be the node under the
-                // cursor.
+                // A right-click does not change TreeView.SelectedNode, so the node under the
+                // cursor is selected first, and the menu's handlers, which read SelectedNode, act
+                // on that group.
+                TreeView treeView = sender as TreeView;
+                treeView.SelectedNode = treeView.GetNodeAt(e.Location) ?? treeView.SelectedNode;
                 TreeNode tn = (sender as TreeView).SelectedNode;
                 if (tn is TreeNodeEx)
                 {
@@ -464,13 +466,16 @@ namespace BraveTra.Mgr
 
                                 if (MessageBox.Show(strMsg, "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                 {
-                                    // The group is deleted in the database first. Its rows and
-                                    // tree node are removed only on success, rows before the node.
+                                    // The group is deleted in the database first. Its rows, tree
+                                    // node and cached entries are removed only on success, rows
+                                    // before the node and the cache last.
                                     bool ret = CallServerService.DeleteTaskGroup(treeNode.TaskGroup);
                                     if (ret)
                                     {
                                         DeleteTaskGroupViewItem(treeNode.TaskGroup.GroupOrder);
                                         DeleteGroupTreeViewNode(treeNode.TaskGroup.GroupOrder);
+                                        Util.TaskGroupList.Remove(treeNode.TaskGroup);
+                                        Util.TastList.RemoveAll(p => p.TaskGroupOrder == treeNode.TaskGroup.GroupOrder);
 
                                         // Group-level records pass 0 in the task-order slot.
                                         CallServerService.AddOperatorOptionRecord(int.Parse(Util.User),
@@ -1058,9 +1063,11 @@ namespace BraveTra.Mgr
                 td = new TaskDetail(currTaskList[0], ObjectOperation.Read);
             }
 
+            // The task is taken now, as a later click replaces currTaskList.
+            TaskConfig currTask = currTaskList[0];
             td.SaveEventHandler += (object obj, EventArgs args) =>
             {
-                UpdateTask(currTaskList[0]);
+                UpdateTask(currTask);
             };
 
             td.Show();
@@ -1135,38 +1142,41 @@ namespace BraveTra.Mgr
         {
             try
             {
+                // "查询" and "全选" act on the whole list, so they run once, also before any
+                // snapshot is taken or when it is empty. Dispatch is by menu text, so each case
+                // label must match the string passed to TaskListViewAddMenu exactly.
+                switch ((s as ToolStripMenuItem).Text)
+                {
+                    case "查询":
+                        // The filter form works over the whole cached list, not only the rows
+                        // currently shown.
+                        FilterShowForm filterForm = new FilterShowForm(Util.TastList);
+                        filterForm.filterTaskShowHandler = new FilterShowForm.FilterTaskShowHandler(FilterTaskShow);
+                        filterForm.ShowDialog();
+                        return;
+                    case "全选":
+                        foreach (ListViewItem item in listViewTask.Items)
+                        {
+                            item.Selected = true;
+                        }
+                        return;
+                }
+
                 if (currTaskList == null)
                     return;
 
-                // Each action runs once per task in the snapshot, so "查询" and "全选" repeat for
-                // every selected task, and nothing runs when the snapshot is empty. When a task's
-                // group has no client, the whole handler returns, so tasks after it in the
-                // selection receive no command.
+                // The other actions run once per task in the snapshot. A task whose group has no
+                // client is skipped, and the tasks after it still receive their command.
                 foreach (var currTask in currTaskList)
                 {
                     HSClient client = GetTaskGroupClient(currTask.TaskGroupOrder);
                     CtrlTaskStatusDataPacker ctsdp = null;
 
-                    // Dispatch is by menu text, so each case label must match the string passed to
-                    // TaskListViewAddMenu exactly.
                     switch ((s as ToolStripMenuItem).Text)
                     {
-                        case "查询":
-                            // The filter form works over the whole cached list, not only the rows
-                            // currently shown.
-                            FilterShowForm filterForm = new FilterShowForm(Util.TastList);
-                            filterForm.filterTaskShowHandler = new FilterShowForm.FilterTaskShowHandler(FilterTaskShow);
-                            filterForm.ShowDialog();
-                            break;
-                        case "全选":
-                            foreach (ListViewItem item in listViewTask.Items)
-                            {
-                                item.Selected = true;
-                            }
-                            break;
                         case "禁用":
                             if (client == null)
-                                return;
+                                continue;
                             // The selected task is sent as JSON together with the control type.
                             ctsdp = new CtrlTaskStatusDataPacker(DateTime.Now, currTask.ToJsonString(),
                                 ControlTaskStatusType.DisableTask, "0");
@@ -1181,7 +1191,7 @@ namespace BraveTra.Mgr
                             break;
                         case "启用":
                             if (client == null)
-                                return;
+                                continue;
                             ctsdp = new CtrlTaskStatusDataPacker(DateTime.Now, currTask.ToJsonString(),
                                 ControlTaskStatusType.EnableTask, "0");
                             client.Send(ctsdp.ToBytes());
@@ -1195,7 +1205,7 @@ namespace BraveTra.Mgr
                             break;
                         case "执行任务":
                             if (client == null)
-                                return;
+                                continue;
                             ctsdp = new CtrlTaskStatusDataPacker(DateTime.Now, currTask.ToJsonString(),
                                 ControlTaskStatusType.Start, "0");
                             client.Send(ctsdp.ToBytes());
@@ -1209,7 +1219,7 @@ namespace BraveTra.Mgr
                             break;
                         case "停止任务":
                             if (client == null)
-                                return;
+                                continue;
                             ctsdp = new CtrlTaskStatusDataPacker(DateTime.Now, currTask.ToJsonString(),
                             ControlTaskStatusType.Stop, "0");
                             client.Send(ctsdp.ToBytes());
@@ -1265,7 +1275,7 @@ namespace BraveTra.Mgr
                             }
                             td.SaveEventHandler += (object x, EventArgs y) =>
                             {
-                                UpdateTask(currTaskList[0]);
+                                UpdateTask(currTask);
                             };
                             td.Show();
                             break;

@@ -61,6 +61,7 @@ namespace BraveTra.Mgr
                     // Closing without 确定 returns the passed-in object untouched; confirming edits
                     // that same object in place, or a new one when it was null.
                     TempTaskSchedulePolicy = PolicyWindow.TaskSchedulePolicy;
+                    PolicyWindow.Dispose();
                 }));
             return TempTaskSchedulePolicy;
         }
@@ -213,8 +214,8 @@ namespace BraveTra.Mgr
         /// </summary>
         private void tsmi_Click(object sender, EventArgs e)
         {
-            // Errors, such as deleting when no row is current, are ignored and leave the grid
-            // unchanged.
+            // Errors, such as deleting when no row was right-clicked, are ignored and leave the
+            // grid unchanged.
             try
             {
                 currCell = dgvDateTimeRange.CurrentCell;
@@ -224,7 +225,8 @@ namespace BraveTra.Mgr
                         dgvDateTimeRange.Rows.Add();
                         break;
                     case "删除当前行":
-                        dgvDateTimeRange.Rows.Remove(dgvDateTimeRange.CurrentRow);
+                        // The row that was right-clicked, which need not be the current one.
+                        dgvDateTimeRange.Rows.RemoveAt(currRowIndex);
                         break;
                 }
             }

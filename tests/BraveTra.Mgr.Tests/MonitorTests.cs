@@ -102,8 +102,7 @@ namespace BraveTra.Mgr.Tests
             Assert.Equal(3L, Ui.Count("tjc_taskstatus"));
             Assert.Equal(2, Ui.Sql("SELECT succ_times FROM tjc_taskstatus WHERE trantask_id = 101"));
 
-            tree.SelectedNode = tree.Nodes[0].Nodes[1];
-            Ui.RightClick(manager, "treeViewGroup_MouseClick", tree);
+            Ui.RightClick(manager, "treeViewGroup_MouseClick", tree.Nodes[0].Nodes[1]);
             tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == "连接调度器").PerformClick();
             Ui.Until(() => Messages().Count(p => p == "任务组(2)调度器通信连接成功...") == 2 && Row(201) != null);
 

@@ -51,7 +51,7 @@ namespace BraveTra.Mgr.Tests
 
         private static string[] Servers(Form dialog)
         {
-            return Ui.Get<ComboBox>(dialog, "cboSvrlist").Items.Cast<string>().Where(p => p != "").ToArray();
+            return Ui.Get<ComboBox>(dialog, "cboSvrlist").Items.Cast<string>().ToArray();
         }
 
         private void AddServer(Form dialog, string ip, string port)
@@ -95,7 +95,7 @@ namespace BraveTra.Mgr.Tests
             XmlDocument xml = new XmlDocument();
             xml.Load(record);
             Assert.Equal(new[] { "127.0.0.1:8003", "127.0.0.1:8001" },
-                xml.SelectNodes("//t2sdk/serverlist/server").Cast<XmlNode>().Select(p => p.InnerText).Where(p => p != ""));
+                xml.SelectNodes("//t2sdk/serverlist/server").Cast<XmlNode>().Select(p => p.InnerText));
             Assert.Equal("127.0.0.1", xml.SelectSingleNode("//t2sdk/lastIP").InnerText);
             Assert.Equal("8003", xml.SelectSingleNode("//t2sdk/lastPort").InnerText);
             Assert.Equal("1", xml.SelectSingleNode("//t2sdk/auto_reconnect").InnerText);
@@ -106,15 +106,28 @@ namespace BraveTra.Mgr.Tests
             Assert.NotEqual("secret", password);
             Assert.Equal("127.0.0.1:8003", T2Helper.GetT2Helper.T2Configuration.Server);
 
+            // A configured server that the record does not list heads the list and fills the boxes.
+            T2Helper.GetT2Helper.T2Configuration.Server = "127.0.0.1:9000";
             byte[] saved = File.ReadAllBytes(record);
             Open(dialog =>
             {
-                Assert.Equal(new[] { "127.0.0.1:8003", "127.0.0.1:8001" }, Servers(dialog));
+                Assert.Equal(new[] { "127.0.0.1:9000", "127.0.0.1:8003", "127.0.0.1:8001" }, Servers(dialog));
+                Assert.Equal("9000", Ui.Get<TextBox>(dialog, "txtPort").Text);
                 Assert.Equal("127.0.0.1", Ui.Get<TextBox>(dialog, "txtProxyIP").Text);
                 AddServer(dialog, "127.0.0.1", "8009");
                 Ui.Click(dialog, "btnCancel");
             });
             Assert.Equal(saved, File.ReadAllBytes(record));
+
+            // The proxy port may be left empty.
+            Open(dialog =>
+            {
+                Ui.Set(dialog, "txtProxyPort", "");
+                Ui.Click(dialog, "btnOK");
+            });
+            xml.Load(record);
+            Assert.Equal("", xml.SelectSingleNode("//proxy/proxyPort").InnerText);
+            Assert.Equal(0, T2Helper.GetT2Helper.T2Configuration.ProxyPort);
         }
 
         [Fact]

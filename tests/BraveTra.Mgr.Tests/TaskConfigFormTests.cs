@@ -89,6 +89,13 @@ namespace BraveTra.Mgr.Tests
             Assert.Equal(new[] { "1-行情组", "3-风控二组" }, Groups());
             Assert.Equal(new[] { "101", "102" }, Orders());
             Assert.Equal(0L, Ui.Count("ttaskgroup WHERE group_order = 2"));
+            Ui.Call(form, "listViewTask_MouseUp", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 300, 0));
+            Ui.Dialogs(() => list.ContextMenuStrip.Items[0].PerformClick(), filter =>
+            {
+                Ui.Set(filter, "txtTaskGroupOrder", "2");
+                Ui.Click(filter, "btnQuery");
+            });
+            Assert.Empty(Orders());
         }
 
         [Fact]
@@ -124,8 +131,9 @@ namespace BraveTra.Mgr.Tests
         [Fact]
         public void TreeAndListMenusDoTheirJobs()
         {
-            SelectGroup(1);
-            Ui.RightClick(form, "treeViewGroup_MouseClick", tree);
+            // The menu acts on the right-clicked group, not the selected one.
+            SelectGroup(2);
+            Ui.RightClick(form, "treeViewGroup_MouseClick", tree.Nodes[0].Nodes[0]);
             Assert.Equal(new[] { "新增任务组", "新增任务", "删除任务组", "配置任务组" },
                 tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(p => p.Text));
             tree.ContextMenuStrip.Items[3].PerformClick();

@@ -39,8 +39,7 @@ namespace BraveTra.Mgr.Tests
         /// </summary>
         private void GroupMenu(int order, string entry)
         {
-            tree.SelectedNode = Group(order);
-            Ui.RightClick(manager, "treeViewGroup_MouseClick", tree);
+            Ui.RightClick(manager, "treeViewGroup_MouseClick", Group(order));
             tree.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == entry).PerformClick();
         }
 
@@ -100,6 +99,14 @@ namespace BraveTra.Mgr.Tests
             Ui.Dialogs(() => GroupMenu(1, "删除任务组"));
             Assert.Null(Group(1));
             Assert.Equal(new[] { "201" }, Orders());
+            // 查询 over the list's empty space, before any row was clicked, no longer finds its tasks.
+            Ui.Call(manager, "listViewTask_MouseUp", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 300, 0));
+            Ui.Dialogs(() => list.ContextMenuStrip.Items[0].PerformClick(), filter =>
+            {
+                Ui.Set(filter, "txtTaskGroupOrder", "1");
+                Ui.Click(filter, "btnQuery");
+            });
+            Assert.Empty(Orders());
             Assert.Equal(0L, Ui.Count("ttask WHERE group_order = 1"));
             Assert.Equal(new[] { "新增任务组", "删除任务组" },
                 new[] { "新增任务组", "删除任务组" }.Where(p => Ui.Count("toperation_record WHERE operation = '" + p + "'") == 1));
@@ -123,7 +130,14 @@ namespace BraveTra.Mgr.Tests
             {
                 Ui.Set(policy, "cmbRunPolicy", "单次执行");
                 Ui.Set(policy, "cmbRunStyle", "时间间隔运行");
-                Ui.Get<DataGridView>(policy, "dgvDateTimeRange").Rows.Add("090000", "150000");
+                DataGridView grid = Ui.Get<DataGridView>(policy, "dgvDateTimeRange");
+                grid.Rows.Add("080000", "085000");
+                grid.Rows.Add("090000", "150000");
+                // The right-clicked row is deleted, not the current one.
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Ui.Call(policy, "dgvDateTimeRange_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(0, 0, 5, 5,
+                    new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
+                Ui.Menu(policy, "tsmi_Click", "删除当前行");
                 Ui.Set(policy, "txtSuccessInterVal", "300");
                 Ui.Click(policy, "btnSure");
             });
@@ -183,6 +197,16 @@ namespace BraveTra.Mgr.Tests
             SelectTask(201);
             Ui.Menu(manager, "tsmi_Click", "全选");
             Assert.Equal(3, list.SelectedItems.Count);
+
+            // 任务信息 opens each selected task, and saving one refreshes its own row.
+            SelectTask(102, 201);
+            Ui.Menu(manager, "tsmi_Click", "任务信息");
+            TaskDetail detail = Ui.Open<TaskDetail>();
+            string order = detail.Controls.Find("txtTaskOrder", true)[0].Text;
+            Assert.NotEqual(list.SelectedItems[0].SubItems[2].Text, order);
+            Ui.Set(detail, "txtTaskName", "新名称");
+            Ui.Click(detail, "btnSave");
+            Assert.Equal("新名称", list.Items.Cast<ListViewItem>().Single(p => p.SubItems[2].Text == order).SubItems[3].Text);
         }
 
         [Fact]

@@ -103,6 +103,14 @@ namespace BraveTra.Mgr.Tests
         }
 
         /// <summary>
+        /// Right-clicks the node in its tree, as the tree's menus act on the node under the pointer.
+        /// </summary>
+        public static void RightClick(object form, string handler, TreeNode node)
+        {
+            Call(form, handler, node.TreeView, new MouseEventArgs(MouseButtons.Right, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0));
+        }
+
+        /// <summary>
         /// The last open form of type T.
         /// </summary>
         public static T Open<T>() where T : Form
