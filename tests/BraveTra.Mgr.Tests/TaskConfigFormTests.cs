@@ -89,12 +89,7 @@ namespace BraveTra.Mgr.Tests
             Assert.Equal(new[] { "1-行情组", "3-风控二组" }, Groups());
             Assert.Equal(new[] { "101", "102" }, Orders());
             Assert.Equal(0L, Ui.Count("ttaskgroup WHERE group_order = 2"));
-            Ui.Call(form, "listViewTask_MouseUp", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 300, 0));
-            Ui.Dialogs(() => list.ContextMenuStrip.Items[0].PerformClick(), filter =>
-            {
-                Ui.Set(filter, "txtTaskGroupOrder", "2");
-                Ui.Click(filter, "btnQuery");
-            });
+            Ui.QueryGroup(form, list, "2");
             Assert.Empty(Orders());
         }
 
@@ -142,12 +137,7 @@ namespace BraveTra.Mgr.Tests
             Assert.Equal("1", Ui.Open<TaskDetail>().Controls.Find("txtTaskGroupOrder", true)[0].Text);
 
             // Over the list's empty space only 查询 is offered.
-            Ui.Call(form, "listViewTask_MouseUp", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 300, 0));
-            Ui.Dialogs(() => list.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == "查询").PerformClick(), filter =>
-            {
-                Ui.Set(filter, "txtTaskGroupOrder", "1");
-                Ui.Click(filter, "btnQuery");
-            });
+            Ui.QueryGroup(form, list, "1");
             Assert.Equal(new[] { "101", "102" }, Orders());
 
             SelectTasks(102);

@@ -100,12 +100,7 @@ namespace BraveTra.Mgr.Tests
             Assert.Null(Group(1));
             Assert.Equal(new[] { "201" }, Orders());
             // 查询 over the list's empty space, before any row was clicked, no longer finds its tasks.
-            Ui.Call(manager, "listViewTask_MouseUp", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 300, 0));
-            Ui.Dialogs(() => list.ContextMenuStrip.Items[0].PerformClick(), filter =>
-            {
-                Ui.Set(filter, "txtTaskGroupOrder", "1");
-                Ui.Click(filter, "btnQuery");
-            });
+            Ui.QueryGroup(manager, list, "1");
             Assert.Empty(Orders());
             Assert.Equal(0L, Ui.Count("ttask WHERE group_order = 1"));
             Assert.Equal(new[] { "新增任务组", "删除任务组" },

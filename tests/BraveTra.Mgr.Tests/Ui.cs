@@ -111,6 +111,19 @@ namespace BraveTra.Mgr.Tests
         }
 
         /// <summary>
+        /// Right-clicks the task list's empty space, chooses 查询 and filters by the group order.
+        /// </summary>
+        public static void QueryGroup(object form, ListView list, string groupOrder)
+        {
+            Call(form, "listViewTask_MouseUp", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 300, 0));
+            Dialogs(() => list.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(p => p.Text == "查询").PerformClick(), filter =>
+            {
+                Set(filter, "txtTaskGroupOrder", groupOrder);
+                Click(filter, "btnQuery");
+            });
+        }
+
+        /// <summary>
         /// The last open form of type T.
         /// </summary>
         public static T Open<T>() where T : Form
