@@ -264,7 +264,7 @@ namespace BraveTra.Mgr
                 // is offered only while no groups are loaded.
                 TreeView treeView = sender as TreeView;
                 treeView.SelectedNode = treeView.GetNodeAt(e.Location) ?? treeView.SelectedNode;
-                TreeNode node = (sender as TreeView).SelectedNode;
+                TreeNode node = treeView.SelectedNode;
                 if (node is TreeNodeEx)
                 {
                     ContextMenuStrip contextMenu = new ContextMenuStrip();

@@ -327,7 +327,7 @@ namespace BraveTra.Mgr
                 // on that group.
                 TreeView treeView = sender as TreeView;
                 treeView.SelectedNode = treeView.GetNodeAt(e.Location) ?? treeView.SelectedNode;
-                TreeNode tn = (sender as TreeView).SelectedNode;
+                TreeNode tn = treeView.SelectedNode;
                 if (tn is TreeNodeEx)
                 {
                     ContextMenuStrip contextMenuStrip1 = new ContextMenuStrip();
