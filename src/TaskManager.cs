@@ -84,8 +84,8 @@ namespace BraveTra.Mgr
             Util.TaskGroupList = CallServerService.LoadTaskGroup(int.Parse(Util.User), 0);
             ShowTaskGroupList();
 
-            if (Util.TastList != null)
-                Util.TastList.Clear();
+            if (Util.TaskList != null)
+                Util.TaskList.Clear();
 
             listViewTask.Items.Clear();
             LoadAllGroupTask();
@@ -104,7 +104,7 @@ namespace BraveTra.Mgr
                 if (Util.TaskGroupList != null)
                 {
                     // Rows go before the disconnect. DeleteTaskGroupViewItem finds rows through
-                    // Util.TastList, so it must run while that list still holds the group's tasks,
+                    // Util.TaskList, so it must run while that list still holds the group's tasks,
                     // before the clear below.
                     foreach (TaskGroup taskGroup in Util.TaskGroupList)
                     {
@@ -114,8 +114,8 @@ namespace BraveTra.Mgr
                 }
             }
 
-            if (Util.TastList != null)
-                Util.TastList.Clear();
+            if (Util.TaskList != null)
+                Util.TaskList.Clear();
 
             listViewTask.Items.Clear();
             // Connecting runs on a pool thread so socket connects do not block the form.
@@ -418,7 +418,7 @@ namespace BraveTra.Mgr
                     switch ((sender as ToolStripMenuItem).Text)
                     {
                         case "连接调度器":
-                            // Order matters here. Rows go first, while Util.TastList still names
+                            // Order matters here. Rows go first, while Util.TaskList still names
                             // them. Then the old client leaves hsClientList, so ConnectScheduler
                             // can add a new one under the same key.
                             DeleteTaskGroupViewItem(treeNode.TaskGroup.GroupOrder);
@@ -443,7 +443,7 @@ namespace BraveTra.Mgr
                                 // form saves, using its values at that moment.
                                 td.SaveEventHandler += (object obj, EventArgs args) =>
                                 {
-                                    Util.TastList.Add(taskConfig);
+                                    Util.TaskList.Add(taskConfig);
                                     UpdateTask(taskConfig);
 
                                     CallServerService.AddOperatorOptionRecord(int.Parse(Util.User),
@@ -475,7 +475,7 @@ namespace BraveTra.Mgr
                                         DeleteTaskGroupViewItem(treeNode.TaskGroup.GroupOrder);
                                         DeleteGroupTreeViewNode(treeNode.TaskGroup.GroupOrder);
                                         Util.TaskGroupList.Remove(treeNode.TaskGroup);
-                                        Util.TastList.RemoveAll(p => p.TaskGroupOrder == treeNode.TaskGroup.GroupOrder);
+                                        Util.TaskList.RemoveAll(p => p.TaskGroupOrder == treeNode.TaskGroup.GroupOrder);
 
                                         // Group-level records pass 0 in the task-order slot.
                                         CallServerService.AddOperatorOptionRecord(int.Parse(Util.User),
@@ -755,11 +755,11 @@ namespace BraveTra.Mgr
         private void UpdateTaskShow(List<TaskConfig> newTaskList)
         {
             // 先更新列表再刷新视图
-            if (Util.TastList == null)
+            if (Util.TaskList == null)
             {
                 // The first batch becomes the cache itself, not a copy. From then on newTaskList
-                // and Util.TastList are the same list object.
-                Util.TastList = newTaskList;
+                // and Util.TaskList are the same list object.
+                Util.TaskList = newTaskList;
             }
             else
             {
@@ -768,7 +768,7 @@ namespace BraveTra.Mgr
                     TaskConfig task = Util.GetTaskFromList(t);
                     if (task == null)
                     {
-                        Util.TastList.Add(t);
+                        Util.TaskList.Add(t);
                     }
                     else
                     {
@@ -797,10 +797,10 @@ namespace BraveTra.Mgr
         /// <param name="newTask"></param>
         private void UpdateTaskShow(TaskConfig newTask)
         {
-            if (Util.TastList == null)
+            if (Util.TaskList == null)
             {
-                Util.TastList = new List<TaskConfig>();
-                Util.TastList.Add(newTask);
+                Util.TaskList = new List<TaskConfig>();
+                Util.TaskList.Add(newTask);
             }
             else
             {
@@ -808,7 +808,7 @@ namespace BraveTra.Mgr
                 TaskConfig task = Util.GetTaskFromList(newTask);
                 if (task == null)
                 {
-                    Util.TastList.Add(newTask);
+                    Util.TaskList.Add(newTask);
                 }
                 else
                 {
@@ -943,10 +943,10 @@ namespace BraveTra.Mgr
 
         private void DeleteTaskGroupViewItem(int taskGroupOrder)
         {
-            if (Util.TastList == null)
+            if (Util.TaskList == null)
                 return;
 
-            foreach (TaskConfig task in Util.TastList)
+            foreach (TaskConfig task in Util.TaskList)
             {
                 if (task.TaskGroupOrder == taskGroupOrder)
                 {
@@ -1150,7 +1150,7 @@ namespace BraveTra.Mgr
                     case "查询":
                         // The filter form works over the whole cached list, not only the rows
                         // currently shown.
-                        FilterShowForm filterForm = new FilterShowForm(Util.TastList);
+                        FilterShowForm filterForm = new FilterShowForm(Util.TaskList);
                         filterForm.filterTaskShowHandler = new FilterShowForm.FilterTaskShowHandler(FilterTaskShow);
                         filterForm.ShowDialog();
                         return;
@@ -1249,7 +1249,7 @@ namespace BraveTra.Mgr
                                         DeleteViewItem(currTask);
                                         // This matches on group order plus task order, the same
                                         // pair that identifies a row.
-                                        Util.TastList.RemoveAll(p => p.TaskGroupOrder == currTask.TaskGroupOrder
+                                        Util.TaskList.RemoveAll(p => p.TaskGroupOrder == currTask.TaskGroupOrder
                                             && p.Order == currTask.Order);
 
                                         CallServerService.AddOperatorOptionRecord(int.Parse(Util.User),
@@ -1290,7 +1290,7 @@ namespace BraveTra.Mgr
 
         private void FilterTaskShow(List<TaskConfig> taskList)
         {
-            // Filtering replaces only the rows; Util.TastList keeps every task.
+            // Filtering replaces only the rows; Util.TaskList keeps every task.
             listViewTask.Items.Clear();
             UpdateTask(taskList);
         }

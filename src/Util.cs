@@ -27,16 +27,16 @@ namespace BraveTra.Mgr
         /// <summary>
         /// 已加载的任务
         /// </summary>
-        public static List<TaskConfig> TastList;
+        public static List<TaskConfig> TaskList;
 
         /// <summary>
         /// 按任务组ID和任务ID查找缓存的任务，找不到时返回null
         /// </summary>
         public static TaskConfig GetTaskFromList(TaskConfig task)
         {
-            if (TastList == null)
+            if (TaskList == null)
                 return null;
-            return TastList.FirstOrDefault(p => p.TaskGroupOrder == task.TaskGroupOrder && p.Order == task.Order);
+            return TaskList.FirstOrDefault(p => p.TaskGroupOrder == task.TaskGroupOrder && p.Order == task.Order);
         }
 
         /// <summary>

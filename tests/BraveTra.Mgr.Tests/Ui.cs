@@ -39,7 +39,7 @@ namespace BraveTra.Mgr.Tests
             Util.User = "1";
             Util.UserOperationType = Common.UserOperationType.ConnectService;
             Util.TaskGroupList = CallServerService.LoadTaskGroup(1, 0);
-            Util.TastList = null;
+            Util.TaskList = null;
         }
 
         public static object Sql(string sql)
