@@ -19,7 +19,7 @@ namespace BraveTra.Mgr
         /// <summary>
         /// Upper bound on the addresses kept in cboSvrlist and in the record file.
         /// </summary>
-        private int severListCount = 10;
+        private int serverListCount = 10;
 
         private string currentDirectory = Application.StartupPath;
         /// <summary>
@@ -49,10 +49,10 @@ namespace BraveTra.Mgr
 
         #region Properties
 
-        public int SeverListCount
+        public int ServerListCount
         {
-            get { return severListCount; }
-            set { severListCount = value; }
+            get { return serverListCount; }
+            set { serverListCount = value; }
         }
 
         public string ConfigRecordFile
@@ -313,7 +313,7 @@ namespace BraveTra.Mgr
                 if (nodes != null)
                 {
                     int count = nodes.Count;
-                    if (count <= SeverListCount)
+                    if (count <= ServerListCount)
                     {
                         foreach (XmlNode node in nodes)
                         {
@@ -326,7 +326,7 @@ namespace BraveTra.Mgr
                     else
                     {
                         XmlNode node = null;
-                        for (int i = SeverListCount; i > 0; i--)
+                        for (int i = ServerListCount; i > 0; i--)
                         {
                             node = nodes[count - i];
                             if (node.InnerText.Length != 0)
@@ -501,7 +501,7 @@ namespace BraveTra.Mgr
                     if (nodes != null)
                     {
                         int count = nodes.Count;
-                        if (count <= SeverListCount)
+                        if (count <= ServerListCount)
                         {
                             foreach (XmlNode node in nodes)
                             {
@@ -514,10 +514,10 @@ namespace BraveTra.Mgr
                         else
                         {
                             XmlNode node = null;
-                            // When the record holds more than SeverListCount entries, only the
-                            // last SeverListCount are shown, in file order. Example: 13 nodes with
+                            // When the record holds more than ServerListCount entries, only the
+                            // last ServerListCount are shown, in file order. Example: 13 nodes with
                             // a limit of 10 read indexes 3 to 12.
-                            for (int i = SeverListCount; i > 0; i--)
+                            for (int i = ServerListCount; i > 0; i--)
                             {
                                 node = nodes[count - i];
                                 if (node.InnerText.Length != 0)
@@ -532,9 +532,9 @@ namespace BraveTra.Mgr
                 if (IsIpAndPort(server) && !(cboSvrlist.Items.Contains(server)))
                 {
                     cboSvrlist.Items.Insert(0, server);
-                    // The insert can push the list to SeverListCount + 1 items, and removing index
-                    // SeverListCount drops the last one.
-                    if (cboSvrlist.Items.Count > SeverListCount) cboSvrlist.Items.RemoveAt(SeverListCount);
+                    // The insert can push the list to ServerListCount + 1 items, and removing index
+                    // ServerListCount drops the last one.
+                    if (cboSvrlist.Items.Count > ServerListCount) cboSvrlist.Items.RemoveAt(ServerListCount);
                 }
                 if (cboSvrlist.Items.Count > 0)
                 {
@@ -696,7 +696,7 @@ namespace BraveTra.Mgr
 
         /// <summary>
         /// Adds an address at the head of the list, newest first. An exact duplicate is ignored and
-        /// leaves serverChanged unset. When the list grows beyond severListCount, the last (oldest)
+        /// leaves serverChanged unset. When the list grows beyond serverListCount, the last (oldest)
         /// entry is dropped.
         /// </summary>
         private void AddServer(string serverAddress)
@@ -709,7 +709,7 @@ namespace BraveTra.Mgr
                 // cboSvrlist_SelectedIndexChanged.
                 if (cboSvrlist.Items.Count > 0)
                     cboSvrlist.SelectedIndex = 0;
-                if (cboSvrlist.Items.Count > severListCount)
+                if (cboSvrlist.Items.Count > serverListCount)
                     cboSvrlist.Items.RemoveAt(cboSvrlist.Items.Count - 1);
             }
         }
@@ -727,10 +727,10 @@ namespace BraveTra.Mgr
         {            
             if ("" == txtIP.Text || !IsIpv4Address(txtIP.Text) || "" == txtPort.Text || !IsIpPort(txtPort.Text))
             {
-                return  T2SettingRes.mbTextSeverError;
+                return  T2SettingRes.mbTextServerError;
             }
             else if ("" != txtProxyIP.Text && !IsIpv4Address(txtProxyIP.Text) || "" != txtProxyPort.Text && !IsIpPort(txtProxyPort.Text))
-                return T2SettingRes.mbTextProxySeverError;
+                return T2SettingRes.mbTextProxyServerError;
             return null;
         }
 
@@ -776,8 +776,7 @@ namespace BraveTra.Mgr
         {
             if (serverChanged) return true;
             string tempServer = txtIP.Text + ":" + txtPort.Text;
-            string currentServer = tempServer;
-            if (tempServer != "" && currentServer != t2config.Server) return true;
+            if (tempServer != "" && tempServer != t2config.Server) return true;
             // Only bit 1 of AutoReconnect is compared. For example, a stored value of 2 counts as
             // off.
             if( ((t2config.AutoReconnect & 1)!=0) ^ chkAutoReconnect.Checked) return true;
@@ -820,8 +819,7 @@ namespace BraveTra.Mgr
             {
                 return true;
             }
-            string s = "No configuration item changed";
-            Hundsun.Framework.Communication.HSLog.LogT2.WriteLog(HSLogLevel.INFO, s);
+            Hundsun.Framework.Communication.HSLog.LogT2.WriteLog(HSLogLevel.INFO, "No configuration item changed");
             return false;
         }
 
@@ -833,10 +831,10 @@ namespace BraveTra.Mgr
         {
             string strValue = string.Empty;
             // save autoupdate
-            string templiceUpdateDir = txtAutoUpdateIP.Text + ":" + txtAutoUpdatePort.Text;
-            if (IsIpAndPort(templiceUpdateDir))
+            string updateServer = txtAutoUpdateIP.Text + ":" + txtAutoUpdatePort.Text;
+            if (IsIpAndPort(updateServer))
             {
-                t2config.UpdateServer = templiceUpdateDir;
+                t2config.UpdateServer = updateServer;
             }
             else
             {
@@ -1117,7 +1115,7 @@ namespace BraveTra.Mgr
                 this.txtProxyPort.ForeColor = Color.Red;
         }
 
-        private void txtFuncionID_TextChanged(object sender, EventArgs e)
+        private void txtFunctionID_TextChanged(object sender, EventArgs e)
         {
             TextBox tbtxt = sender as TextBox;
             tbtxt.ForeColor = Color.Black;
@@ -1207,7 +1205,7 @@ namespace BraveTra.Mgr
             string server = string.Format("{0}:{1}", txtIP.Text,txtPort.Text);
             if (!IsIpAndPort(server))
             {
-                MessageBox.Show(T2SettingRes.mbTextSeverError, T2SettingRes.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(T2SettingRes.mbTextServerError, T2SettingRes.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             // The previous cursor is put back after the message box closes.
@@ -1253,7 +1251,7 @@ namespace BraveTra.Mgr
             {
                 if (File.Exists(licenseFile))
                 {
-                    if (MessageBox.Show(T2SettingRes.t2TargetFileIsExitst, T2SettingRes.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
+                    if (MessageBox.Show(T2SettingRes.t2TargetFileIsExist, T2SettingRes.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                         return;
                     // Overwriting keeps the same name, so SettingChanged needs this flag to see
                     // the change.
@@ -1727,7 +1725,7 @@ namespace BraveTra.Mgr
             string server = string.Format("{0}:{1}", txtAutoUpdateIP.Text, txtAutoUpdatePort.Text);
             if (!IsIpAndPort(server))
             {
-                MessageBox.Show(T2SettingRes.mbTextSeverError, T2SettingRes.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(T2SettingRes.mbTextServerError, T2SettingRes.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             Cursor c = this.Cursor;
