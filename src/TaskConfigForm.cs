@@ -178,7 +178,7 @@ namespace BraveTra.Mgr
 
         #endregion
 
-        #region TaskGrouoTreeView 方法
+        #region TaskGroupTreeView 方法
 
         private void ShowTaskGroupList()
         {
@@ -213,7 +213,7 @@ namespace BraveTra.Mgr
             tNode.IsConnected = false;
             tNode.TaskGroup = group;
             tNode.ConfigShow();
-            int inx = existRootNode.Nodes.Add(tNode);
+            existRootNode.Nodes.Add(tNode);
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace BraveTra.Mgr
         {
             ToolStripMenuItem mi1 = new ToolStripMenuItem(menuName);
             contextMenuStrip.Items.Add(mi1);
-            mi1.Click += eventHandler.Invoke;
+            mi1.Click += eventHandler;
         }
 
         private void treeViewGroup_DoubleClick(object sender, EventArgs e)
@@ -347,11 +347,9 @@ namespace BraveTra.Mgr
 
         private void AddTaskGroup()
         {
-            TaskGroupDetail detail = null;
-
             TaskGroup taskGroup = new TaskGroup();
 
-            detail = new TaskGroupDetail(taskGroup, ObjectOperation.Create);
+            TaskGroupDetail detail = new TaskGroupDetail(taskGroup, ObjectOperation.Create);
             // Reads taskGroup when the save fires, not when the dialog opens. The operator record
             // uses 0 as the task order for a group-level action.
             detail.SaveEventHandler += (obj, args) =>
@@ -740,9 +738,9 @@ namespace BraveTra.Mgr
             {
                 currListViewItemList.Add(item);
             }
-            foreach (var item in lsvTaskMgr.SelectedItems)
+            foreach (ListViewItem item in lsvTaskMgr.SelectedItems)
             {
-                currTaskList.Add(ListViewItemToTask(item as ListViewItem));
+                currTaskList.Add(ListViewItemToTask(item));
             }
 
             // A multi-selection is ignored; only a single task opens for editing.
@@ -762,9 +760,9 @@ namespace BraveTra.Mgr
                 {
                     currListViewItemList.Add(item);
                 }
-                foreach (var item in lsvTaskMgr.SelectedItems)
+                foreach (ListViewItem item in lsvTaskMgr.SelectedItems)
                 {
-                    currTaskList.Add(ListViewItemToTask(item as ListViewItem));
+                    currTaskList.Add(ListViewItemToTask(item));
                 }
 
                 ContextMenuStrip contextMenu = new ContextMenuStrip();
@@ -784,7 +782,7 @@ namespace BraveTra.Mgr
         {
             ToolStripMenuItem mi1 = new ToolStripMenuItem(menuName);
             contextMenuStrip.Items.Add(mi1);
-            mi1.Click += eventHandler.Invoke;
+            mi1.Click += eventHandler;
         }
 
         private void tsmi_Click(object sender, EventArgs e)
@@ -850,8 +848,7 @@ namespace BraveTra.Mgr
 
         public void EditTask(TaskConfig currTask)
         {
-            TaskDetail detail = null;
-            detail = new TaskDetail(currTask, ObjectOperation.Edit);
+            TaskDetail detail = new TaskDetail(currTask, ObjectOperation.Edit);
             // Saving refreshes the row and notifies the scheduler through UpdateTask.
             detail.SaveEventHandler += (x, y) =>
             {
@@ -880,8 +877,8 @@ namespace BraveTra.Mgr
             try
             {
                 //userCode是否超级管理员
-                bool supper = CallServerService.isSuperUser(Util.User);
-                if (supper == true)
+                bool superUser = CallServerService.isSuperUser(Util.User);
+                if (superUser)
                     new TaskGroupPermission().Show();
                 else
                     MessageBox.Show(string.Format("{0}不是超级管理员,没有分配任务组权限!", Util.User));
@@ -961,7 +958,7 @@ namespace BraveTra.Mgr
                 currTaskList = new List<TaskConfig>();
                 foreach (ListViewItem item in listViewTask.SelectedItems)
                 {
-                    currTaskList.Add(ListViewItemToTask(item as ListViewItem));
+                    currTaskList.Add(ListViewItemToTask(item));
                 }
 
                 // Acts only when exactly one row is selected; none or several does nothing.
@@ -982,7 +979,7 @@ namespace BraveTra.Mgr
                 currTaskList = new List<TaskConfig>();
                 foreach (ListViewItem item in listViewTask.SelectedItems)
                 {
-                    currTaskList.Add(ListViewItemToTask(item as ListViewItem));
+                    currTaskList.Add(ListViewItemToTask(item));
                 }
 
                 // Acts only when exactly one row is selected; none or several does nothing.

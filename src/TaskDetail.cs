@@ -143,7 +143,7 @@ namespace BraveTra.Mgr
                     // file stops here with a prompt.
                     if (!File.Exists(assemblyFile))
                     {
-                        MessageBox.Show(string.Format("找不到Dll文件!"),"提示");
+                        MessageBox.Show("找不到Dll文件!","提示");
                         return;
                     }
                     string classTypeFullName = typeof(TaskBase).FullName;

@@ -281,7 +281,7 @@ namespace BraveTra.Mgr
             // The detail forms' save handlers call Show again on the node after an edit.
             groupNode.Show();
 
-            int n = parentNode.Nodes.Add(groupNode);
+            parentNode.Nodes.Add(groupNode);
         }
 
         private TreeNodeEx GetGroupTreeNodeEx(int groupOrder)
@@ -723,7 +723,7 @@ namespace BraveTra.Mgr
                     UpdateTaskShow(task);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -935,7 +935,7 @@ namespace BraveTra.Mgr
                 }
                 listViewTask.Invalidate();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -978,7 +978,7 @@ namespace BraveTra.Mgr
                 lvi.SubItems[7].Text = task.TaskRunProcess;
                 lvi.SubItems[8].Text = task.ProcessId.ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 //不需要做操作，主要是处理并发操作异等
             }
@@ -1013,19 +1013,19 @@ namespace BraveTra.Mgr
         {
             if (e.Button == MouseButtons.Right)
             {
-                var c = sender as ListView;
-                var t = c.GetItemAt(e.X, e.Y);
-                if (c.Items.Count == 0 || t == null)
+                ListView listView = sender as ListView;
+                ListViewItem lvi = listView.GetItemAt(e.X, e.Y);
+                if (listView.Items.Count == 0 || lvi == null)
                 {
                     ContextMenuStrip contextMenuStrip1 = new ContextMenuStrip();
                     ToolStripMenuItem tsmi1 = new ToolStripMenuItem("查询");
                     contextMenuStrip1.Items.AddRange(new ToolStripItem[] { tsmi1 });
                     tsmi1.Click += new EventHandler(tsmi_Click);
-                    c.ContextMenuStrip = contextMenuStrip1;
+                    listView.ContextMenuStrip = contextMenuStrip1;
                 }
                 else
                 {
-                    c.ContextMenuStrip = null;
+                    listView.ContextMenuStrip = null;
                 }
             }
         }
@@ -1326,7 +1326,7 @@ namespace BraveTra.Mgr
             if (T2Helper.GetT2Helper.T2 != null)
             {
                 T2Helper.GetT2Helper.T2.Disconnect();
-                ((IDisposable)T2Helper.GetT2Helper.T2).Dispose();
+                T2Helper.GetT2Helper.T2.Dispose();
                 T2Helper.GetT2Helper.T2 = null;
             }
 

@@ -306,9 +306,9 @@ namespace BraveTra.Mgr
             // Each cell is checked in order: non-blank, integer, then ValidateStringTime. The
             // first failure is reported with 1-based position, e.g. second row's end time gives
             // "2行2列". An empty grid passes.
-            foreach (DataGridViewRow Rows in dgvDateTimeRange.Rows)
+            foreach (DataGridViewRow row in dgvDateTimeRange.Rows)
             {
-                foreach (DataGridViewCell cell in Rows.Cells)
+                foreach (DataGridViewCell cell in row.Cells)
                 {
                     string cellInfo = string.Format("{0}行{1}列", cell.RowIndex + 1, cell.ColumnIndex + 1);
                     if (cell.EditedFormattedValue.ToString().Trim() == "")
